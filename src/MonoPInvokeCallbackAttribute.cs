@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// The constructor ignores the type argument, so the attribute carries no data.
+/// </summary>
+public sealed class MonoPInvokeCallbackAttribute : Attribute {
+    public MonoPInvokeCallbackAttribute(Type type) {
+    }
+}

@@ -40,7 +40,7 @@ public class ChangeBGColor : MonoBehaviour {
         if (changeBGColor) {
             if (t == 0) {
                 colorA = getColor();
-                while (colorA.r * 1000 == (int)(mat.color.r * 1000) && colorA.g * 1000 == (int)(mat.color.g * 1000) && colorA.b * 1000 == (int)(mat.color.b * 1000)) {
+                while ((int)(((Color)colorA).r * 1000) == (int)(mat.color.r * 1000) && (int)(((Color)colorA).g * 1000) == (int)(mat.color.g * 1000) && (int)(((Color)colorA).b * 1000) == (int)(mat.color.b * 1000)) {
                     colorA = getColor();
                 }
             }

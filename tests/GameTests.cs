@@ -120,14 +120,17 @@ public class GameTests {
 
     [Fact]
     public void BackgroundChangesAtEachHundredAndResetsOnFall() {
-        Color32 initial = game.background.color;
+        Color32 colour = game.background.color, initial = colour;
         game.Run("play");
-        myGUI.incScore(99);
-        game.Run("wait 2");
-        Assert.Equal(initial, (Color32)game.background.color);
-        game.Run("hit racket");
-        game.Run("wait 2");
-        Assert.NotEqual(initial, (Color32)game.background.color);
+        for (int hundred = 1; hundred <= 12; hundred++) {
+            myGUI.incScore(99);
+            game.Run("wait 1.5");
+            Assert.Equal(colour, (Color32)game.background.color);
+            game.Run("hit racket");
+            game.Run("wait 1.5");
+            Assert.NotEqual(colour, (Color32)game.background.color);
+            colour = game.background.color;
+        }
         game.Run("fall");
         Assert.Equal(initial, (Color32)game.background.color);
     }

@@ -4,7 +4,7 @@ using System;
 
 namespace UnityEngine {
     public class Camera : Component {
-        public float fieldOfView = 60f;
+        private const float FieldOfView = 60f;
 
         // The camera on the active object tagged "MainCamera".
         public static Camera main {
@@ -15,7 +15,7 @@ namespace UnityEngine {
         }
 
         // The view's height at one unit of depth.
-        private float Height => 2 * MathF.Tan(fieldOfView * MathF.PI / 360f);
+        private float Height => 2 * MathF.Tan(FieldOfView * MathF.PI / 360f);
         private float Aspect => (float)Screen.width / Screen.height;
 
         public Vector3 ViewportToWorldPoint(Vector3 position) {

@@ -91,14 +91,9 @@ namespace UnityEngine {
         private static byte Mix(byte a, byte b, float t) => (byte)MathF.Round(a + (b - a) * t);
     }
 
+    // The renderer draws nothing, so a Rect keeps nothing.
     public struct Rect {
-        public float x, y, width, height;
-
         public Rect(float x, float y, float width, float height) {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
         }
     }
 

@@ -132,6 +132,10 @@ public class Game {
         bool isNumber = float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
         GameObject ball = GameObject.Find("Ball(Clone)");
         GameObject item = GameObject.Find("racket_" + arg);
+        GameObject other = GameObject.Find(arg == "wall" ? "Wall top" : arg == "racket" ? "Racket" : "");
+        Collider target = GameObject.FindGameObjectsWithTag("coin").SelectMany(o => o.GetComponentsInChildren<Collider>()).FirstOrDefault();
+        BuyItem buy = item?.GetComponentsInChildren<BuyItem>().FirstOrDefault();
+        UseItem use = item?.GetComponentsInChildren<UseItem>().FirstOrDefault();
         switch (command) {
             case "play" when !racket.activeSelf:
                 Admob.HideBanner();
@@ -155,22 +159,22 @@ public class Game {
             case "release":
                 Input.Release();
                 break;
-            case "hit" when ball != null && (arg == "racket" || arg == "wall") && GameObject.Find(arg == "wall" ? "Wall top" : "Racket") != null:
-                GameObject other = GameObject.Find(arg == "wall" ? "Wall top" : "Racket");
+            case "hit" when ball != null && other != null:
                 other.SendMessage("OnCollisionEnter", new Collision(ball.transform));
                 ball.SendMessage("OnCollisionEnter", new Collision(other.transform));
                 break;
-            case "coin" when ball != null && Target() != null:
-                Target().gameObject.SendMessage("OnTriggerEnter", ball.GetComponent<Collider>());
+            // The first coin or donut on screen that still has a trigger.
+            case "coin" when ball != null && target != null:
+                target.gameObject.SendMessage("OnTriggerEnter", ball.GetComponent<Collider>());
                 break;
             case "fall" when ball != null:
                 death.gameObject.SendMessage("OnTriggerEnter", ball.GetComponent<Collider>());
                 break;
-            case "buy" when item?.GetComponentsInChildren<BuyItem>().Length > 0:
-                item.GetComponentsInChildren<BuyItem>()[0].buy();
+            case "buy" when buy != null:
+                buy.buy();
                 break;
-            case "use" when item?.GetComponentsInChildren<UseItem>().Any(u => u.GetComponent<Button>().interactable) == true:
-                item.GetComponentsInChildren<UseItem>()[0].changeMat();
+            case "use" when use != null && use.GetComponent<Button>().interactable:
+                use.changeMat();
                 break;
             case "key" when arg != "":
                 Input.ReleaseKey(arg);
@@ -185,11 +189,6 @@ public class Game {
         }
         SceneRunner.Frame(Step);
         return Status();
-    }
-
-    // The first coin or donut on screen that still has a trigger.
-    private static Collider Target() {
-        return GameObject.FindGameObjectsWithTag("coin").SelectMany(o => o.GetComponentsInChildren<Collider>()).FirstOrDefault();
     }
 
     // What a player sees.

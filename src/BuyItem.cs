@@ -50,7 +50,7 @@ public class BuyItem : MonoBehaviour {
         string[] names = itemObj.name.Split('_');
         // The name must hold the number after the first underscore: "racket_3" gives 3.
         itemNumber = int.Parse(names[1]);
-        if (getState() == null) {
+        if (getState() == "") {
             setState("none");    
         }
         else if (getState() == "bought") {

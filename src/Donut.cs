@@ -22,9 +22,9 @@ public class Donut : MonoBehaviour {
     }
 
     void OnTriggerEnter(Collider other) {
-        if (other.tag == "ball") {
+        // Once shrinking, it has been scored; a new trigger entry scores nothing.
+        if (other.tag == "ball" && !scaledown) {
             GetComponent<AudioSource>().Play();
-            // The collider is not removed, so each new trigger entry scores again.
             myGUI.incScore(10);
             scaledown = true;
             Instantiate(particles, transform.position, Quaternion.identity);

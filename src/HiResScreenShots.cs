@@ -7,7 +7,8 @@ public class HiResScreenShots : MonoBehaviour
 	public int resHeight = 3300;
 	public static string ScreenShotName(int width, int height) {
 		// Names the file by time to the second; two shots in the same second share a name.
-		return "/Screenshots/" + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".png";
+		// A bare name: Unity writes it to the project folder on desktop, to the persistent data path on mobile.
+		return DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".png";
 	}
 	
 	private void LateUpdate() {

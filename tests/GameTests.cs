@@ -214,7 +214,7 @@ public class GameTests {
     [Fact]
     public void LettingGoOfSpaceAsksForADoubleSizeScreenshot() {
         game.Run("key space");
-        Assert.Matches(@"screenshot /Screenshots/\d{4}-\d\d-\d\d_\d\d-\d\d-\d\d\.png at 2x", output.ToString());
+        Assert.Matches(@"screenshot \d{4}-\d\d-\d\d_\d\d-\d\d-\d\d\.png at 2x", output.ToString());
     }
 
     [Fact]

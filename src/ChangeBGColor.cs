@@ -46,7 +46,7 @@ public class ChangeBGColor : MonoBehaviour {
             }
             // Lerps from the already-blended material color each frame, so the change eases out
             // instead of moving linearly.
-            setColor(Color32.Lerp((Color) mat.color, colorA, t));
+            setColor(Color32.Lerp(mat.color, colorA, t));
             t += Time.deltaTime;
             if (t >= 1f) {
                 t = 0;

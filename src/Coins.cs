@@ -18,8 +18,7 @@ public class Coins : MonoBehaviour {
     }
 
     public static void addCoins(int newCoins) {
-        int coins;
-        coins = getCoins();
+        int coins = getCoins();
         coins += newCoins;
         PlayerPrefs.SetInt("coins", coins);
     }
@@ -28,8 +27,7 @@ public class Coins : MonoBehaviour {
     /// Allows a negative balance; BuyItem.buy checks the balance first.
     /// </summary>
     public static void subCoins(int removeCoins) {
-        int coins;
-        coins = getCoins();
+        int coins = getCoins();
         coins -= removeCoins;
         setCoins(coins);
     }

@@ -5,9 +5,8 @@ public class RacketMovement : MonoBehaviour {
     private Vector3 offset;
     public float rotationFactor;
     void setRotation() {
-        float rotationVal;
         // Tilt grows with distance from x = 0: x = 2 with factor 10 gives 20 degrees.
-        rotationVal = transform.position.x * rotationFactor;
+        float rotationVal = transform.position.x * rotationFactor;
         transform.rotation = Quaternion.Euler(0, 0, rotationVal);
     }
     void Update() {
@@ -21,9 +20,7 @@ public class RacketMovement : MonoBehaviour {
         if (Input.GetMouseButton(0)) {
             Vector3 currentScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
             Vector3 currentPosition = Camera.main.ScreenToWorldPoint(currentScreenPoint);
-            Vector3 newPosition;
-
-            newPosition = transform.position;
+            Vector3 newPosition = transform.position;
             // Only x follows the finger; y and z stay fixed.
             newPosition.x = currentPosition.x;
             transform.position = newPosition;

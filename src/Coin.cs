@@ -23,8 +23,8 @@ public class Coin : MonoBehaviour {
 
     void breakIt() {
         Rigidbody[] rigidbodies = GetComponentsInChildren<Rigidbody>();
-        foreach (Rigidbody children in rigidbodies) {
-            children.isKinematic = false;
+        foreach (Rigidbody child in rigidbodies) {
+            child.isKinematic = false;
         }
     }
 

@@ -29,9 +29,9 @@ public class CoinsSpawner : MonoBehaviour {
             for (int i = 0; i < num; i++) {
                 // Viewport x 0.1–0.9 and y 0.42–0.9 at depth 8 keep items in the upper part of the
                 // screen.
-                float rnd = Random.Range(0.1f, 0.9f);
+                float posx = Random.Range(0.1f, 0.9f);
                 float posy = Random.Range(0.42f, 0.9f);
-                Vector3 pos = Camera.main.ViewportToWorldPoint(new Vector3(rnd, posy, 8f));
+                Vector3 pos = Camera.main.ViewportToWorldPoint(new Vector3(posx, posy, 8f));
                 Transform item;
                 // coin2 appears only above 100 points, half the time.
                 if (myGUI.getScore() > 100 && Random.Range(0, 2) == 1) {

@@ -11,9 +11,9 @@ public class Death : MonoBehaviour {
         }
     }
     public void Respawn() {
-        float rnd = Random.Range(0.1f, 0.9f);
+        float posx = Random.Range(0.1f, 0.9f);
         // Drops the new ball near the top at a random x.
-        Instantiate(ball, Camera.main.ViewportToWorldPoint(new Vector3(rnd, 0.95f, 8f)), ball.rotation);
+        Instantiate(ball, Camera.main.ViewportToWorldPoint(new Vector3(posx, 0.95f, 8f)), ball.rotation);
     }
     void OnTriggerEnter(Collider other) {
         if (other.gameObject.tag == "ball") {

@@ -9,10 +9,10 @@ public class Refresher : MonoBehaviour {
     /// Both transforms need a Text component; the store label copies the menu one.
     /// </summary>
     public void refresh() {
-        Text text1 = coinsMainMenu.GetComponent<Text>();
-        Text text2 = coinsStore.GetComponent<Text>();
-        text1.text = Coins.getCoins() + string.Empty;
-        text2.text = text1.text;
+        Text menuText = coinsMainMenu.GetComponent<Text>();
+        Text storeText = coinsStore.GetComponent<Text>();
+        menuText.text = Coins.getCoins() + string.Empty;
+        storeText.text = menuText.text;
     }
 
 }

@@ -11,8 +11,8 @@ public class UseItem : MonoBehaviour {
     
 
     private void switchAllButtonsToNonCurrent() {
-        UseItem[] useItemsCurrentTowards = items.GetComponentsInChildren<UseItem>();
-        foreach (UseItem child in useItemsCurrentTowards) {
+        UseItem[] useItems = items.GetComponentsInChildren<UseItem>();
+        foreach (UseItem child in useItems) {
             child.isCurrent(false);
         }
     }

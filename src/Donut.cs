@@ -47,8 +47,6 @@ public class Donut : MonoBehaviour {
                 transform.parent.transform.localScale = Vector3.Lerp(transform.parent.transform.localScale, initSize, t);
                 // At 1.5 per second, t reaches 1 after about 0.67 seconds.
                 t += 1.5f * Time.deltaTime;
-            } else {
-
             }
             if (t >= 1f) {
                 scaledown = false;
